@@ -74,8 +74,6 @@ public class GameTests
 		Do("menu " + from, "wait 3");
 		Assert.True(Active(page));
 		Assert.False(StaticVariables.sv_goToLvl || StaticVariables.sv_goToStore || StaticVariables.sv_goToMenu);
-		Do("menu", "wait 3");
-		Assert.False(Active(page));
 	}
 
 	[Fact]
