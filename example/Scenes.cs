@@ -90,7 +90,9 @@ public static class Scenes
 		pickUp.AddComponent<ParkAtPickUp>();
 		pickUp.AddComponent<MeshRenderer>();
 		pickUp.AddComponent<BoxCollider>();
-		New("Drop").AddComponent<ParkAtDrop>();
+		GameObject drop = New("Drop");
+		drop.AddComponent<ParkAtDrop>();
+		drop.AddComponent<BoxCollider>();
 		GameManager game = New("GameManager").AddComponent<GameManager>();
 		game.Controls = New("Controls");
 		game.LevelFailPage = New("LevelFailPage", null, 1, false);

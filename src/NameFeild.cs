@@ -44,8 +44,8 @@ public class NameFeild : MonoBehaviour
    }
    void OnGUI()
    {
-         // Keyboard text is copied only while the name is shorter than 10 characters.
-         if (StringToEdit.Length < 10)
+         // Keyboard text is copied only while it is at most maxCharacters long.
+         if (keyboard.text.Length <= maxCharacters)
          {
             StringToEdit = keyboard.text;
          }

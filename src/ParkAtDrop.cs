@@ -57,8 +57,10 @@ public class ParkAtDrop : MonoBehaviour
             if (ShipBack)
             {
                 // Making the ship kinematic freezes it in the zone. With all stars collected,
-                // passengers drop and the level completes; otherwise the level fails.
+                // passengers drop and the level completes; otherwise the level fails. The zone's
+                // collider is turned off so it cannot trigger again.
                 my_ship.isKinematic = true;
+                GetComponent<BoxCollider>().enabled = false;
                 ShipController.shallowWater = true;
                 GameManager.Instance.MyCarGui_Go();
                 if (GameManager.AllStarsCollected == true)

@@ -229,6 +229,8 @@ public class GameTests
 		Assert.Equal(("Sailor", "Sailor"), (Text("Name"), Text("NameMain")));
 		Do("click OnkeyButtons", "type Captain");
 		Assert.Equal(("Captain", "Captain"), (Text("Name"), Text("NameMain")));
+		Do("type Nemo");
+		Assert.Equal(("Captain", "Captain"), (Text("Name"), Text("NameMain")));
 		Do("click OnkeyButtons", "confirm");
 		Assert.Equal(("Sailor", "Sailor"), (Text("Name"), Text("NameMain")));
 	}
@@ -279,6 +281,7 @@ public class GameTests
 		Assert.True(StaticVariables.sv_levelFailed);
 		Assert.True(Active("LevelFailPage"));
 		Assert.False(Active("PassengersAshore"));
+		Assert.DoesNotContain("LvlFail", Do("leave Drop ShipFront", "enter Drop ShipFront"));
 		Do("wait 1");
 		Assert.False(StaticVariables.sv_levelComplete || Active("LevelCompletePage"));
 	}
