@@ -164,7 +164,7 @@ public class MenuManager : MonoBehaviour
 		// a 1 s delay.
 		if (PlayerPrefs.GetInt(StaticVariables.prefs_Lvls) >= 20)
 		{
-			iTween.ScaleTo(LevelSel_Btns[8].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[8], iTween.Hash
 		  ("x", 0f, "y", 0f, "time", 0f,
 		   "delay", 0,
 		   "easetype", iTween.EaseType.spring
@@ -172,7 +172,7 @@ public class MenuManager : MonoBehaviour
 		}
 		else
 		{
-			iTween.ScaleTo(LevelSel_Btns[8].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[8], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0.5f,
 		   "delay", 1f,
 		   "easetype", iTween.EaseType.spring
@@ -209,12 +209,12 @@ public class MenuManager : MonoBehaviour
 
 	public void Title_Menu_Come()
 	{
-		iTween.ScaleTo(PreMenu_Btns[0].gameObject, iTween.Hash
+		iTween.ScaleTo(PreMenu_Btns[0], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0.5f,
 		   "delay", 0.2f,
 		   "easetype", iTween.EaseType.spring
 		   ));
-		iTween.FadeTo(PreMenu_Btns[0].gameObject, iTween.Hash("alpha", 1f, "time", 0.5f, "delay", .3f, "easetype", iTween.EaseType.spring));
+		iTween.FadeTo(PreMenu_Btns[0], iTween.Hash("alpha", 1f, "time", 0.5f, "delay", .3f, "easetype", iTween.EaseType.spring));
 		float counter = 0;
 		for (int i = 0; i < PreMenu_Btns.Length; i++)
 		{
@@ -227,7 +227,7 @@ public class MenuManager : MonoBehaviour
 		float counter = 0;
 		for (int i = 0; i < PreMenu_Btns.Length; i++)
 		{
-			iTween.ScaleTo(PreMenu_Btns[i].gameObject, iTween.Hash
+			iTween.ScaleTo(PreMenu_Btns[i], iTween.Hash
 		  ("x", 0f, "y", 0f, "time", .2f,
 		   "delay", 0f,
 		   "easetype", iTween.EaseType.spring
@@ -241,7 +241,7 @@ public class MenuManager : MonoBehaviour
 		float counter = 0;
 		for (int i = 0; i < PreMenu_Btns.Length; i++)
 		{
-			iTween.ScaleTo(PreMenu_Btns[i].gameObject, iTween.Hash
+			iTween.ScaleTo(PreMenu_Btns[i], iTween.Hash
 		  ("x", 0f, "y", 0f, "time", 0f,
 		   "delay", 0f,
 		   "easetype", iTween.EaseType.spring
@@ -260,7 +260,7 @@ public class MenuManager : MonoBehaviour
 		// button 1 waits 1.2 s, and so on, 0.1 s apart.
 		for (int i = 0; i < Menuu_Btns.Length; i++)
 		{
-			iTween.ScaleTo(Menuu_Btns[i].gameObject, iTween.Hash
+			iTween.ScaleTo(Menuu_Btns[i], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0.5f,
 		   "delay", 1f + (i + (2f + counter)) / 20,
 		   "easetype", iTween.EaseType.spring));
@@ -280,7 +280,7 @@ public class MenuManager : MonoBehaviour
 		{
 			Levels_Icons[i].SetActive(false);
 			Levels_Icons[LevelSelectionManager.lvlNumber].SetActive(true);
-			iTween.ScaleTo(Levels_Icons[LevelSelectionManager.lvlNumber].gameObject, iTween.Hash
+			iTween.ScaleTo(Levels_Icons[LevelSelectionManager.lvlNumber], iTween.Hash
 		   ("x", 1f, "y", 1f, "time", 0.5f,
 			"delay", 0.9f,
 			"easetype", iTween.EaseType.spring
@@ -295,70 +295,70 @@ public class MenuManager : MonoBehaviour
 		for (int i = 0; i < LevelSel_Btns.Length; i++)
 		{
 			counter++;
-			iTween.ScaleTo(LevelSel_Btns[9].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[9], iTween.Hash
 		   ("x", 1f, "y", 1f, "time", 0.5f,
 			"delay", 1,
 			"easetype", iTween.EaseType.spring
 			));
-			iTween.ScaleTo(LevelSel_Btns[10].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[10], iTween.Hash
 		   ("x", 1f, "y", 1f, "time", 0.5f,
 			"delay", 1,
 			"easetype", iTween.EaseType.spring
 			));
-			iTween.ScaleTo(LevelSel_Btns[11].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[11], iTween.Hash
 		   ("x", 1f, "y", 1f, "time", 0.5f,
 			"delay", 1,
 			"easetype", iTween.EaseType.spring
 			));
-			iTween.ScaleTo(LevelSel_Btns[12].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[12], iTween.Hash
 		   ("x", 1f, "y", 1f, "time", 0.5f,
 			"delay", 1,
 			"easetype", iTween.EaseType.spring
 			));
 
-			iTween.ScaleTo(LevelSel_Btns[0].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[0], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0.5f,
 		   "delay", 1f + (i + (2f + counter)) / 12,
 		   "easetype", iTween.EaseType.spring
 		   ));
 
-			iTween.ScaleTo(LevelSel_Btns[1].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[1], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0.5f,
 		   "delay", 1f + (i + (2f + counter)) / 12,
 		   "easetype", iTween.EaseType.spring
 		   ));
 
-			iTween.ScaleTo(LevelSel_Btns[2].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[2], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0.5f,
 		   "delay", 1f + (i + (2f + counter)) / 12,
 		   "easetype", iTween.EaseType.spring
 		   ));
 
-			iTween.ScaleTo(LevelSel_Btns[3].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[3], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0.5f,
 		   "delay", 1f + (i + (2f + counter)) / 12,
 		   "easetype", iTween.EaseType.spring
 		   ));
 
-			iTween.ScaleTo(LevelSel_Btns[4].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[4], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0.5f,
 		   "delay", 1f + (i + (2f + counter)) / 12,
 		   "easetype", iTween.EaseType.spring
 		   ));
 
-			iTween.ScaleTo(LevelSel_Btns[5].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[5], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0.5f,
 		   "delay", 1f + (i + (2f + counter)) / 12,
 		   "easetype", iTween.EaseType.spring
 		   ));
 
-			iTween.ScaleTo(LevelSel_Btns[6].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[6], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0.5f,
 		   "delay", 1f + (i + (2f + counter)) / 12,
 		   "easetype", iTween.EaseType.spring
 		   ));
 
-			iTween.ScaleTo(LevelSel_Btns[7].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[7], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0.5f,
 		   "delay", 1f + (i + (2f + counter)) / 12,
 		   "easetype", iTween.EaseType.spring
@@ -379,62 +379,62 @@ public class MenuManager : MonoBehaviour
 
 		for (int i = 0; i < LevelSel_Btns.Length; i++)
 		{
-			iTween.ScaleTo(LevelSel_Btns[0].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[0], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0f,
 		   "delay", 0,
 		   "easetype", iTween.EaseType.spring
 		   ));
-			iTween.ScaleTo(LevelSel_Btns[1].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[1], iTween.Hash
 			 ("x", 1f, "y", 1f, "time", 0f,
 			  "delay", 0,
 			  "easetype", iTween.EaseType.spring
 			  ));
-			iTween.ScaleTo(LevelSel_Btns[2].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[2], iTween.Hash
 			 ("x", 1f, "y", 1f, "time", 0f,
 			  "delay", 0,
 			  "easetype", iTween.EaseType.spring
 			  ));
-			iTween.ScaleTo(LevelSel_Btns[3].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[3], iTween.Hash
 			 ("x", 1f, "y", 1f, "time", 0f,
 			  "delay", 0,
 			  "easetype", iTween.EaseType.spring
 			  ));
-			iTween.ScaleTo(LevelSel_Btns[4].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[4], iTween.Hash
 			 ("x", 1f, "y", 1f, "time", 0f,
 			  "delay", 0,
 			  "easetype", iTween.EaseType.spring
 			  ));
-			iTween.ScaleTo(LevelSel_Btns[5].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[5], iTween.Hash
 			 ("x", 1f, "y", 1f, "time", 0f,
 			  "delay", 0,
 			  "easetype", iTween.EaseType.spring
 			  ));
-			iTween.ScaleTo(LevelSel_Btns[6].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[6], iTween.Hash
 			 ("x", 1f, "y", 1f, "time", 0f,
 			  "delay", 0,
 			  "easetype", iTween.EaseType.spring
 			  ));
-			iTween.ScaleTo(LevelSel_Btns[7].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[7], iTween.Hash
 			 ("x", 1f, "y", 1f, "time", 0f,
 			  "delay", 0,
 			  "easetype", iTween.EaseType.spring
 			  ));
-			iTween.ScaleTo(LevelSel_Btns[9].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[9], iTween.Hash
 			 ("x", 1f, "y", 1f, "time", 0f,
 			  "delay", 0,
 			  "easetype", iTween.EaseType.spring
 			  ));
-			iTween.ScaleTo(LevelSel_Btns[10].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[10], iTween.Hash
 			 ("x", 1f, "y", 1f, "time", 0f,
 			  "delay", 0,
 			  "easetype", iTween.EaseType.spring
 			  ));
-			iTween.ScaleTo(LevelSel_Btns[11].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[11], iTween.Hash
 			 ("x", 1f, "y", 1f, "time", 0f,
 			  "delay", 0,
 			  "easetype", iTween.EaseType.spring
 			  ));
-			iTween.ScaleTo(LevelSel_Btns[12].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[12], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0.5f,
 		   "delay", 1,
 		   "easetype", iTween.EaseType.spring
@@ -460,7 +460,7 @@ public class MenuManager : MonoBehaviour
 		{
 			// The delay is (i + counter) / 30 = 2i / 30, so button 3 starts shrinking 0.2 s after
 			// button 0.
-			iTween.ScaleTo(Menuu_Btns[i].gameObject, iTween.Hash
+			iTween.ScaleTo(Menuu_Btns[i], iTween.Hash
 				("x", 0f, "y", 0f, "time", 0.5f,
 				 "delay", (i + counter) / 30,
 				 "easetype", iTween.EaseType.spring
@@ -476,7 +476,7 @@ public class MenuManager : MonoBehaviour
 		float counter = 0;
 		for (int i = 0; i < Levels_Icons.Length; i++)
 		{
-			iTween.ScaleTo(Levels_Icons[i].gameObject, iTween.Hash
+			iTween.ScaleTo(Levels_Icons[i], iTween.Hash
 		  ("x", 0f, "y", 0f, "time", 0f,
 		   "delay", 0,
 		   "easetype", iTween.EaseType.linear
@@ -485,7 +485,7 @@ public class MenuManager : MonoBehaviour
 
 		for (int i = 0; i < LevelSel_Btns.Length; i++)
 		{
-			iTween.ScaleTo(LevelSel_Btns[i].gameObject, iTween.Hash
+			iTween.ScaleTo(LevelSel_Btns[i], iTween.Hash
 		  ("x", 0f, "y", 0f, "time", 0.1f,
 		   "delay", 0.1f,
 		   "easetype", iTween.EaseType.linear
@@ -513,7 +513,7 @@ public class MenuManager : MonoBehaviour
 		for (int i = 0; i < Store_Btns.Length; i++)
 		{
 			Store_Btns[i].transform.localScale = Store_Posi[i];
-			iTween.ScaleFrom(Store_Btns[i].gameObject, iTween.Hash
+			iTween.ScaleFrom(Store_Btns[i], iTween.Hash
 		  ("x", 0f, "y", 0f, "time", 0.5f,
 		   "delay", 1f + (i + (2f + counter)) / 20,
 		   "easetype", iTween.EaseType.spring
@@ -539,7 +539,7 @@ public class MenuManager : MonoBehaviour
 			float counter = 0;
 			for (int i = 0; i < Store_Btns.Length; i++)
 			{
-				iTween.ScaleTo(Store_Btns[i].gameObject, iTween.Hash
+				iTween.ScaleTo(Store_Btns[i], iTween.Hash
 			  ("x", 0f, "y", 0f, "time", 0.4f,
 			   "delay", (i + counter) / 45,
 			   "easetype", iTween.EaseType.spring
@@ -559,7 +559,7 @@ public class MenuManager : MonoBehaviour
 		float counter = 0;
 		for (int i = 0; i < Sett_Btns.Length; i++)
 		{
-			iTween.ScaleTo(Sett_Btns[i].gameObject, iTween.Hash
+			iTween.ScaleTo(Sett_Btns[i], iTween.Hash
 		  ("x", 1f, "y", 1f, "time", 0.5f,
 		   "delay", (i + counter) / 20,
 		   "easetype", iTween.EaseType.linear
@@ -573,7 +573,7 @@ public class MenuManager : MonoBehaviour
 		float counter = 0;
 		for (int i = 0; i < Sett_Btns.Length; i++)
 		{
-			iTween.ScaleTo(Sett_Btns[i].gameObject, iTween.Hash
+			iTween.ScaleTo(Sett_Btns[i], iTween.Hash
 		  ("x", 0f, "y", 0f, "time", 0.4f,
 		   "delay", (i + counter) / 30,
 		   "easetype", iTween.EaseType.spring
@@ -581,17 +581,17 @@ public class MenuManager : MonoBehaviour
 			counter++;
 
 			// Buttons 5 to 7 get their own shorter timings, so Sett_Btns needs at least 8 entries.
-			iTween.ScaleTo(Sett_Btns[5].gameObject, iTween.Hash
+			iTween.ScaleTo(Sett_Btns[5], iTween.Hash
 		  ("x", 0f, "y", 0f, "time", 0.3f,
 		   "delay", 0.1f,
 		   "easetype", iTween.EaseType.spring
 		   ));
-			iTween.ScaleTo(Sett_Btns[6].gameObject, iTween.Hash
+			iTween.ScaleTo(Sett_Btns[6], iTween.Hash
 		  ("x", 0f, "y", 0f, "time", 0.35f,
 		   "delay", 0.15f,
 		   "easetype", iTween.EaseType.spring
 		   ));
-			iTween.ScaleTo(Sett_Btns[7].gameObject, iTween.Hash
+			iTween.ScaleTo(Sett_Btns[7], iTween.Hash
 		  ("x", 0f, "y", 0f, "time", 0.35f,
 		   "delay", 0.2f,
 		   "easetype", iTween.EaseType.spring

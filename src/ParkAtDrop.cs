@@ -13,7 +13,7 @@ public class ParkAtDrop : MonoBehaviour
     public void Start()
     {
         // An object tagged "Vehicle" with a Rigidbody must exist when Start runs.
-        my_ship = GameObject.FindGameObjectWithTag("Vehicle").gameObject.GetComponent<Rigidbody>();
+        my_ship = GameObject.FindGameObjectWithTag("Vehicle").GetComponent<Rigidbody>();
     }
 
     void OnTriggerEnter(Collider Cold)

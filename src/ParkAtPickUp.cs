@@ -13,9 +13,9 @@ public class ParkAtPickUp : MonoBehaviour
     bool ShipBack;
     public void Start()
     {
-        my_ship = GameObject.FindGameObjectWithTag("Vehicle").gameObject.GetComponent<Rigidbody>();
+        my_ship = GameObject.FindGameObjectWithTag("Vehicle").GetComponent<Rigidbody>();
         // An object named "Bobble" carrying ShipBobble must exist at Start.
-        Bobble = GameObject.Find("Bobble").gameObject;
+        Bobble = GameObject.Find("Bobble");
     }
 
     void OnTriggerEnter(Collider Cold)

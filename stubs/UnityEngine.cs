@@ -114,7 +114,6 @@ namespace UnityEngine
 			Engine.Objects.Add(this);
 		}
 
-		public GameObject gameObject => this;
 		public bool activeSelf => active;
 		public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
