@@ -26,23 +26,23 @@ public class OnStartText : MonoBehaviour
       // keeps its inspector value.
       if (GameManager.AllStarsCollected == false && Trig_LC.IsHit == false && TimeManager.timerfalse == false)
       {
-         mytext = "All Stars are not Collected!".ToString();
+         mytext = "All Stars are not Collected!";
       }
       else if (Trig_LC.IsHit == true && TimeManager.timerfalse == false && GameManager.AllStarsCollected == false)
       {
-         mytext = "Avoid Hitting Opponent Ships!".ToString();
+         mytext = "Avoid Hitting Opponent Ships!";
       }
       else if (TimeManager.timerfalse == true && Trig_LC.IsHit == false && GameManager.AllStarsCollected == false)
       {
-         mytext = "TimeUp! You can Do Better.".ToString();
+         mytext = "TimeUp! You can Do Better.";
       }
       else if (Trig_LC.IsHit == true && TimeManager.timerfalse == false && GameManager.AllStarsCollected == true)
       {
-         mytext = "Avoid Hitting Opponent Ships!".ToString();
+         mytext = "Avoid Hitting Opponent Ships!";
       }
       else if (TimeManager.timerfalse == true && Trig_LC.IsHit == false && GameManager.AllStarsCollected == true)
       {
-         mytext = "TimeUp! You can Do Better.".ToString();
+         mytext = "TimeUp! You can Do Better.";
       }
       Mytextis = mytext.ToCharArray();
       Debug.Log("Emantav::" + Mytextis);
