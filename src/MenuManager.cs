@@ -215,16 +215,10 @@ public class MenuManager : MonoBehaviour
 		   "easetype", iTween.EaseType.spring
 		   ));
 		iTween.FadeTo(PreMenu_Btns[0], iTween.Hash("alpha", 1f, "time", 0.5f, "delay", .3f, "easetype", iTween.EaseType.spring));
-		float counter = 0;
-		for (int i = 0; i < PreMenu_Btns.Length; i++)
-		{
-			counter++;
-		}
 	}
 
 	public void Title_Menu_Go()
 	{
-		float counter = 0;
 		for (int i = 0; i < PreMenu_Btns.Length; i++)
 		{
 			iTween.ScaleTo(PreMenu_Btns[i], iTween.Hash
@@ -232,13 +226,11 @@ public class MenuManager : MonoBehaviour
 		   "delay", 0f,
 		   "easetype", iTween.EaseType.spring
 		   ));
-			counter++;
 		}
 	}
 
 	public void Title_Page_Go()
 	{
-		float counter = 0;
 		for (int i = 0; i < PreMenu_Btns.Length; i++)
 		{
 			iTween.ScaleTo(PreMenu_Btns[i], iTween.Hash
@@ -246,7 +238,6 @@ public class MenuManager : MonoBehaviour
 		   "delay", 0f,
 		   "easetype", iTween.EaseType.spring
 		   ));
-			counter++;
 		}
 	}
 
@@ -473,7 +464,6 @@ public class MenuManager : MonoBehaviour
 	{
 		Is_LS_page = true;
 		LevelSel_Btns[3].GetComponent<Button>().interactable = false;
-		float counter = 0;
 		for (int i = 0; i < Levels_Icons.Length; i++)
 		{
 			iTween.ScaleTo(Levels_Icons[i], iTween.Hash
@@ -490,7 +480,6 @@ public class MenuManager : MonoBehaviour
 		   "delay", 0.1f,
 		   "easetype", iTween.EaseType.linear
 		   ));
-			counter++;
 		}
 		// The panel is deactivated at 0.25 s, after the 0.1 s delay plus the 0.1 s shrink, so the
 		// buttons are not cut off mid-tween.
