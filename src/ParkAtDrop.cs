@@ -16,15 +16,15 @@ public class ParkAtDrop : MonoBehaviour
         my_ship = GameObject.FindGameObjectWithTag("Vehicle").GetComponent<Rigidbody>();
     }
 
-    void OnTriggerEnter(Collider Cold)
+    void OnTriggerEnter(Collider other)
     {
-        if (Cold.gameObject.name == "ShipBack")
+        if (other.gameObject.name == "ShipBack")
         {
             ShipBack = true;
             Debug.Log("ShipBack");
         }
 
-        if (Cold.gameObject.name == "ShipFront")
+        if (other.gameObject.name == "ShipFront")
         {
             ShipFront = true;
             Debug.Log("ShipFront");
@@ -34,15 +34,15 @@ public class ParkAtDrop : MonoBehaviour
         ParkCheck();
         Debug.Log("Yes.");
     }
-    void OnTriggerExit(Collider Cold)
+    void OnTriggerExit(Collider other)
     {
-        if (Cold.gameObject.name == "ShipBack")
+        if (other.gameObject.name == "ShipBack")
         {
             ShipBack = false;
             Debug.Log("shipBack Exit");
         }
 
-        if (Cold.gameObject.name == "ShipFront")
+        if (other.gameObject.name == "ShipFront")
         {
             ShipFront = false;
             Debug.Log("shipBack Exit");

@@ -18,30 +18,30 @@ public class ParkAtPickUp : MonoBehaviour
         Bobble = GameObject.Find("Bobble");
     }
 
-    void OnTriggerEnter(Collider Cold)
+    void OnTriggerEnter(Collider other)
     {
-        if (Cold.gameObject.name == "ShipBack")
+        if (other.gameObject.name == "ShipBack")
         {
             ShipBack = true;
             Debug.Log("ShipBack");
         }
 
-        if (Cold.gameObject.name == "ShipFront")
+        if (other.gameObject.name == "ShipFront")
         {
             ShipFront = true;
             Debug.Log("ShipFront");
         }
         ParkCheck();
     }
-    void OnTriggerExit(Collider Cold)
+    void OnTriggerExit(Collider other)
     {
-        if (Cold.gameObject.name == "ShipBack")
+        if (other.gameObject.name == "ShipBack")
         {
             ShipBack = false;
             Debug.Log("shipBack Exit");
         }
 
-        if (Cold.gameObject.name == "ShipFront")
+        if (other.gameObject.name == "ShipFront")
         {
             ShipFront = false;
             Debug.Log("shipBack Exit");

@@ -12,7 +12,7 @@ public class Trig_LC : MonoBehaviour
 		IsHit = false;
 	}
 
-	void OnTriggerEnter(Collider Cold)
+	void OnTriggerEnter(Collider other)
 	{
 		IsHit = true;
 		StaticVariables.sv_levelFailed = true;

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class Trig_Star : MonoBehaviour
 {
-	void OnTriggerEnter(Collider Cold)
+	void OnTriggerEnter(Collider other)
 	{
 		gameObject.SetActive(false);
 		GameManager.AllStarsCollected = GameObject.FindGameObjectWithTag("Star") == null;
