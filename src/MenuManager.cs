@@ -50,8 +50,8 @@ public class MenuManager : MonoBehaviour
 	{
 		Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", false);
 		AdsManager.Instance.SetStatus(ReachedPage.Menu, 0);
-		// -1 is Unity's never-sleep value, so the screen stays on while the menu is open.
-		Screen.sleepTimeout = -1;
+		// The screen stays on while the menu is open.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		Instance = this;
 
 		// Menu and settings buttons are tweened to zero scale before their panels are deactivated

@@ -276,6 +276,11 @@ namespace UnityEngine
 		public static int sleepTimeout = -2;
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	// Records what the game asks for, for the host to show.
 	public static class Application
 	{
